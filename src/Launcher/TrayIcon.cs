@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+using App.Text;
+
+namespace Launcher {
+    /// <summary>
+    /// Owns the launcher's tray icon; constructing it shows the icon at once, with a one-item menu
+    /// that shuts the WPF application down.
+    /// </summary>
+    internal class TrayIcon {
+
+        private readonly NotifyIcon notifyIcon;
+        public TrayIcon() {
+            var icone = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText0();
+            notifyIcon = new NotifyIcon {
+                Text = AppSettings.ado,
+                Icon = new System.Drawing.Icon(icone),
+                Visible = true
+            };
+            var menu = new ContextMenu();
+            menu.MenuItems.Add(StringTable.GetString796(), (e, v) => System.Windows.Application.Current.Shutdown());
+
+            notifyIcon.ContextMenu = menu;
+
+            string title = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText231());
+            string body = LauncherConfig.aaw();
+
+            // The balloon appears only when the body has visible text; empty or whitespace-only
+            // text shows no balloon. The tip is requested for 3000 ms.
+            if (!string.IsNullOrEmpty(body) && !string.IsNullOrWhiteSpace(body)) {
+
+                notifyIcon.BalloonTipTitle = title;
+                notifyIcon.BalloonTipText = body;
+                notifyIcon.ShowBalloonTip(3000);
+            }
+        }
+
+    }
+}

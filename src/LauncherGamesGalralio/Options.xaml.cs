@@ -1,0 +1,607 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows;
+using System.Windows.Input;
+using Microsoft.Win32;
+using System.Windows.Media.Imaging;
+using App.Text;
+using Launcher;
+using Window = System.Windows.Window;
+
+namespace LauncherGamesGalralio
+{
+    /// <summary>
+    /// Логика взаимодействия для Options.xaml
+    /// </summary>
+    public partial class Options : Window
+    {
+        bool autolog, autoreboot, takestargame;
+        bool rgFullScreen;
+        int selectedStyle, selectedLanguage;
+
+        public Options()
+        {
+            InitializeComponent();
+
+            // Registered before loading settings so other windows can reach this page while it is
+            // open.
+            AppState.Options_Page = this;
+
+            GetOptionsSettings();
+            SetIcon();
+
+            LoadStyleOption();
+        }
+
+        void SetIcon()
+        {
+            // Plain concatenation, so GetText0 must be a relative name with no leading separator.
+            string source = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText0();
+
+            try
+            {
+                if (File.Exists(source))
+                {
+                    Uri iconUri = new Uri(source, UriKind.RelativeOrAbsolute);
+                    Icon = BitmapFrame.Create(iconUri);
+                }
+            }
+            catch
+            {
+                // ошибка формата иконки / неверный путь — молча пропускаем
+            }
+        }
+
+        private void GetOptionsSettings()
+        {
+            PathTextBox.Text = LauncherConfig.GetProfile();
+            ThemeComboBox.ItemsSource = LauncherConfig.GetListAWT();
+            // Setting SelectedIndex raises SelectionChanged, which copies the index into
+            // selectedStyle; without that the save would write 0.
+            ThemeComboBox.SelectedIndex = LauncherConfig.SelectInEmu();
+
+            // The language list depends on the current LanguageIndex, so it is filled before the
+            // index is changed at the end of this method.
+            RegionComboBox.ItemsSource = LauncherConfig.GetListLanguages(AppSettings.LanguageIndex);
+            // Like the theme box, this seeds selectedLanguage through its SelectionChanged
+            // handler.
+            RegionComboBox.SelectedIndex = LauncherConfig.SelectInLanguages();
+
+            
+            RegistryKey regestry_key = Registry.CurrentUser.OpenSubKey(StringTable.GetText135(), true);
+            
+            // Reads the value once per assignment; a missing key makes OpenSubKey return null and
+            // this line throws, and the constructor has no catch around it. The default passed
+            // here is the RegistryValueKind.DWord enum, so an absent value converts to that enum's
+            // number and reads as on only if it equals 1.
+            LouisCheckBox.IsChecked = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText151(), RegistryValueKind.DWord)) == 1 ? true : false);
+            // The field mirrors the checkbox so that saving without touching it writes back the
+            // same state instead of turning it off.
+            takestargame = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText151(), RegistryValueKind.DWord)) == 1 ? true : false);
+            MatrixCheckBox.IsChecked = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1 ? true : false);
+            // Same mirroring as the auto-start flag: CloseOptionSettings always writes
+            // rgFullScreen, so it must start from the stored value.
+            rgFullScreen = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1 ? true : false);
+
+            GetAutoRebootState();
+            GetAntilagState();
+            GetLanguagesInformations();
+            GetRegionInformation();
+            GetAccountState();
+            // Startup controls show only when AutostartSupport equals the GetText26 flag string;
+            // otherwise they are hidden and autolog stays false. Save then still calls
+            // SetAutoLogOption(false), which tries to delete the entry.
+            if (AppSettings.AutostartSupport == StringTable.GetText26())
+            {
+                GetAutoLogCheck();
+            }
+            else
+            {
+                StartupCheckBox.Visibility = Visibility.Hidden;
+                StartupHintLabel.Visibility = Visibility.Hidden;
+            }
+            if (AppSettings.FeatureSupported)
+            {
+                // When the feature is supported but unavailable, the checkbox stays visible with
+                // its default unchecked state.
+                if (OptionalFeature.IsAvailable())
+                {
+                    FeatureCheckBox.IsChecked = OptionalFeature.IsEnabled();
+                }
+            }
+            else
+            {
+                FeatureCheckBox.Visibility = Visibility.Hidden;
+                FeatureLabel.Visibility = Visibility.Hidden;
+            }
+            // Setting this index fires Localization_Selected_SelectionChanged, which rewrites the
+            // language entry in the config file and retranslates every time the dialog opens. A
+            // non-numeric LanguageIndex throws FormatException.
+            LanguageComboBox.SelectedIndex = int.Parse(AppSettings.LanguageIndex);
+        }
+        void GetAccountState()
+        {
+            if (LicenseChecker.ValidateLicense())
+            {
+                AccountButton.Visibility = Visibility.Visible;
+            }
+            else
+            {
+                AccountButton.Visibility = Visibility.Hidden;
+            }
+        }
+        void GetAntilagState()
+        {
+            string louisPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.GetText18());
+            string emerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.GetText153());
+            // Either of the two antilag files is enough; the button then shows only if antilag is
+            // also enabled in settings.
+            if (File.Exists(louisPath))
+            {
+                AntilagButton.Visibility = AppSettings.AntilagSupport == StringTable.GetText26() ? Visibility.Visible : Visibility.Hidden;
+                return;
+            }
+            if (File.Exists(emerPath))
+            {
+                AntilagButton.Visibility = AppSettings.AntilagSupport == StringTable.GetText26() ? Visibility.Visible : Visibility.Hidden;
+                return;
+            }
+            AntilagButton.Visibility = Visibility.Hidden;
+        }
+        void GetLanguagesInformations()
+        {
+            if (AppSettings.LanguageSupport != StringTable.GetText26())
+            {
+                LanguageComboBox.Visibility = Visibility.Hidden;
+                FlagImage.Visibility = Visibility.Hidden;
+            }
+        }
+        void GetRegionInformation()
+        {
+            if (AppSettings.RegionSupport != StringTable.GetText26())
+            {
+                RegionLabel.Visibility = Visibility.Hidden;
+                RegionComboBox.Visibility = Visibility.Hidden;
+            }
+        }
+        void GetAutoRebootState()
+        {
+            try
+            {
+                // Two storage modes: when AutoRebootOut matches GetText15 the flag lives in the
+                // registry, otherwise it is read from line 2 or line 3 of the GetText137 file.
+                if (AppState.AutoRebootOut == StringTable.GetText15())
+                {
+                    var regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+
+                    if (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText136(), RegistryValueKind.DWord)) == 1)
+                    {
+                        AutostartCheckBox.IsChecked = true;
+                        autoreboot = true;
+                    }
+                    else
+                    {
+                        AutostartCheckBox.IsChecked = false;
+                        autoreboot = false;
+                    }
+                    regestry_key.Close();
+                }
+                else if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                {
+                    if (File.ReadAllLines(StringTable.GetText137())[2] == StringTable.GetText138())
+                    {
+                        AutostartCheckBox.IsChecked = true;
+                        autoreboot = true;
+                    }
+                    else
+                    {
+                        AutostartCheckBox.IsChecked = false;
+                        autoreboot = false;
+                    }
+                    
+                }
+                else if (File.ReadAllLines(StringTable.GetText137())[1] == StringTable.GetText138())
+                {
+                    AutostartCheckBox.IsChecked = true;
+                    autoreboot = true;
+                }
+                else
+                {
+                    AutostartCheckBox.IsChecked = false;
+                    autoreboot = false;
+                }
+            }
+            catch
+            {
+                return;
+            }
+        }
+        void GetAutoLogCheck()
+        {
+            try
+            {
+                // The value name is the full executable path, so moving the launcher folder makes
+                // an existing entry unrecognised and a later disable fails to find it.
+                string strValueName = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
+                RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
+
+                // Startup is treated as enabled whenever the stored value differs from GetText155
+                // (case-insensitive), so a missing value, read back as an empty string, also
+                // counts as enabled unless GetText155 is itself empty.
+                if (string.Compare(Convert.ToString(regestry_key.GetValue(strValueName, RegistryValueKind.String)), StringTable.GetText155(), true) != 0)
+                {
+                    this.StartupCheckBox.IsChecked = true;
+                    autolog = true;
+                }
+                else
+                {
+                    this.StartupCheckBox.IsChecked = false;
+                    autolog = false;
+                }
+                regestry_key.Close();
+            }
+            catch
+            {
+                return;
+            }
+        }
+        private void SetAutoLogOption(bool auto_log)
+        {
+            try
+            {
+                if (auto_log)
+                {
+                    string strValueName = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
+                    string strValue = StringTable.GetText156();
+                    RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
+                    regestry_key.SetValue(strValueName, strValue, RegistryValueKind.String);
+                    regestry_key.Dispose();
+                    regestry_key.Close();
+                }
+                else
+                {
+                    string stValueNameForUnstall = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
+                    RegistryKey demessage = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
+                    // DeleteValue throws when the value is absent; the catch swallows that, so
+                    // disabling an already-disabled startup is a silent no-op.
+                    demessage.DeleteValue(stValueNameForUnstall);
+                    demessage.Dispose();
+                    demessage.Close();
+                }
+            }
+            catch
+            {
+                return;
+            }
+        }
+        /// <summary>
+        /// Despite the parameter name, this writes the auto-reboot flag, in the registry or the
+        /// config file depending on AutoRebootOut.
+        /// </summary>
+        private void SetAutoReboot(bool auto_log)
+        {
+            if (auto_log)
+            {
+                if (AppState.AutoRebootOut == StringTable.GetText15())
+                {
+                    RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+                    regestry_key.SetValue(StringTable.GetText136(), 1, RegistryValueKind.DWord);
+                    regestry_key.Dispose();
+                    regestry_key.Close();
+                    // Keeps the main window's auto-reboot checkbox in step with the saved value;
+                    // Invoke marshals onto the UI thread.
+                    Application.Current.Dispatcher.Invoke(() => {
+                        // Assumes AppState.Main is set; a null main window throws here after the
+                        // registry write has already happened.
+                        AppState.Main.cbAutoReboot.IsChecked = true;
+                    });
+                   
+                }
+                else
+                {
+                   string CreatedFileSsT = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
+                    // This reads the relative path while the write below uses the base-directory
+                    // path; the line chosen (3 when line 2 is empty, else 2) mirrors the layout
+                    // detected in GetAutoRebootState.
+                    if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                    {
+                        FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 3);
+                    }
+                    else
+                    {
+                        FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 2);
+                    }
+                    Application.Current.Dispatcher.Invoke(() => {
+                        AppState.Main.cbAutoReboot.IsChecked = true;
+                    });
+                } 
+            }
+            else
+            {
+                if (AppState.AutoRebootOut == StringTable.GetText15())
+                {
+                    RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+                    regestry_key.SetValue(StringTable.GetText136(), 0, RegistryValueKind.DWord);
+                    regestry_key.Dispose();
+                    regestry_key.Close();
+                    Application.Current.Dispatcher.Invoke(() => {
+                        AppState.Main.cbAutoReboot.IsChecked = false;
+                    });
+                }
+                else
+                {
+                    string CreatedFileSsT = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
+                    if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                    {
+                        FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 3);
+                    }
+                    else
+                    {
+                        FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 2);
+                    }
+                    Application.Current.Dispatcher.Invoke(() => {
+                        AppState.Main.cbAutoReboot.IsChecked = false;
+                    });
+                }
+            }
+        }
+        private void FullScreen(bool full_screen)
+        {
+            int fullScreen = full_screen == true ? 1 : 0;
+
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+            key.SetValue(StringTable.GetText152(), fullScreen, Microsoft.Win32.RegistryValueKind.DWord);
+            key.Close();
+        }
+
+        private void SetTakeStarGame(bool start_game)
+        {
+            int autoStartGame = start_game == true ? 1 : 0;
+
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+            key.SetValue(StringTable.GetText151(), autoStartGame, Microsoft.Win32.RegistryValueKind.DWord);
+            key.Close();
+        }
+
+        private void Border_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            if (e.ChangedButton == MouseButton.Left)
+            {
+                this.DragMove();
+            }
+        }
+
+        private void Grid_Loaded(object sender, RoutedEventArgs e)
+        {
+            MessageBoxCenter();
+            // Translation runs after centring; it also refreshes the main window's texts.
+            ColorSchemeLoad();
+        }
+        private void MessageBoxCenter()
+        {
+            var window = Application.Current.MainWindow;
+            // Centres over the main window using ActualWidth and ActualHeight, which are only
+            // valid once layout has run, hence the call from Loaded. For example, a 1000-wide main
+            // window at Left 100 and this 460-wide window give Left = 100 + 270 = 370.
+            this.Left = window.Left + (window.Width - this.ActualWidth) / 2;
+            this.Top = window.Top + (window.Height - this.ActualHeight) / 2;
+        }
+        private void cbRgFullScreen_Click(object sender, RoutedEventArgs e)
+        {
+            rgFullScreen = MatrixCheckBox.IsChecked.GetValueOrDefault();
+        }
+        
+        private void SelectedAutoLog(object sender, RoutedEventArgs e)
+        {
+            autolog = StartupCheckBox.IsChecked.GetValueOrDefault();
+        }
+        private void TakeLanguages()
+        {
+            IniFile configSChang = new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
+            // The stored value is GetText93 followed by the index, e.g. "…" + "2" for the third
+            // entry.
+            configSChang.SaveConfigString(StringTable.GetText159(), StringTable.GetText160(), StringTable.GetText93() + LanguageComboBox.SelectedIndex.ToString());
+            // Updated in memory too, so GetListLanguages and later reads see the new index without
+            // reloading the file.
+            AppSettings.LanguageIndex = LanguageComboBox.SelectedIndex.ToString();
+        }
+        private void LoadFlag(int languageIndex)
+        {
+            // GetText157 is a format string with the language index in slot {0}; the result must
+            // be an absolute URI or the Uri constructor throws.
+            string flagUri = string.Format(StringTable.GetText157(), languageIndex);
+            BitmapImage flag = new BitmapImage();
+            flag.BeginInit();
+            flag.UriSource = new Uri(flagUri, UriKind.Absolute);
+            flag.EndInit();
+            FlagImage.Source = flag;
+        }
+        /// <summary>
+        /// Every setting is written on save, whether changed or not, so each field must hold the
+        /// loaded value beforehand. Close comes last so that an exception from an earlier write
+        /// leaves the dialog open.
+        /// </summary>
+        private void CloseOptionSettings()
+        {
+            SetAutoLogOption(autolog);
+            SetAutoReboot(autoreboot);
+            // Writes 1 or 0 as a DWord, the same encoding GetOptionsSettings compares against 1.
+            SetTakeStarGame(takestargame);
+            FullScreen(rgFullScreen);
+            LauncherConfig.SetAWTMode(selectedStyle);
+            LauncherConfig.SetLanguage(selectedLanguage);
+            LauncherConfig.SetProfile(PathTextBox.Text);
+            Close();
+        }
+        private void cbEmulatorList_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            selectedStyle = ThemeComboBox.SelectedIndex;
+        }
+        private void CMBLngSelector_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            selectedLanguage = RegionComboBox.SelectedIndex;
+        }
+        private void BtnMirror_Click(object sender, RoutedEventArgs e)
+        {
+            // Checks run in order, so only the first matching antilag dialog opens; if none
+            // matches, the click does nothing.
+            if (LauncherConfig.IsXboxEmuMirror1())
+            {
+                new AntilagLouis { Owner = this }.ShowDialog();
+                return;
+            }
+            else if(LauncherConfig.IsXboxEmuMirror2())
+            {
+                new AntilagMatrix { Owner = this }.ShowDialog();
+                return;
+            }
+            else if(LauncherConfig.IsAntilagEmerogetik())
+            {
+                new LauncherGamesGalralio.Form.AntilagEmerShow { Owner = this }.ShowDialog();
+                return;
+            }
+        }
+
+        /* Закрыть окно */
+        private void btnSaveSettings_Event(object sender, RoutedEventArgs e)
+        {
+            CloseOptionSettings();
+        }
+        private void btnCancelForm_Event(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+        private void ColorSchemeLoad()
+        {
+            ControlTranslator.TranslateControls(this, StringTables.QuaternaryTable);
+            AppState.Main.Translations();
+        }
+        private void SelectedAutoReboot(object sender, RoutedEventArgs e)
+        {
+            autoreboot = AutostartCheckBox.IsChecked.GetValueOrDefault();
+        }
+        private void StartAutoGame(object sender, RoutedEventArgs e)
+        {
+            takestargame = LouisCheckBox.IsChecked.GetValueOrDefault();
+        }
+        private void txbGotFocus(object sender, RoutedEventArgs e)
+        {
+            var text_box = (sender as System.Windows.Controls.TextBox);
+
+            text_box.SelectAll();
+        }
+        private void txbPreviewMouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            System.Windows.Controls.TextBox tb = sender as System.Windows.Controls.TextBox;
+
+            // The first click only focuses the box, so GotFocus selects all text and the click
+            // does not move the caret and undo that selection.
+            if (!tb.IsKeyboardFocusWithin)
+            {
+                e.Handled = true;
+                tb.Focus();
+            }
+        }
+        private void CBDrpEnabled_Click(object sender, RoutedEventArgs e)
+        {
+            // Applied immediately on click, not on save, and Cancel does not roll it back.
+            if (FeatureCheckBox.IsChecked.GetValueOrDefault())
+            {
+                OptionalFeature.Enable();
+            }
+            else
+            {
+                OptionalFeature.Disable();
+            }
+        }
+        private void Localization_Selected_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            AppState.Language = AppState.GetLanguage(LanguageComboBox.SelectedIndex);
+            LoadFlag(LanguageComboBox.SelectedIndex);
+            TakeLanguages();
+            ColorSchemeLoad();
+        }
+        private void OpenForm_Avatar(object sender, RoutedEventArgs e)
+        {
+            new xAccountForm { Owner = this }.ShowDialog();
+        }
+        private void LoadStyleOption()
+        {
+            if (AppSettings.LinkMode == StringTable.GetText15())
+            {
+                LinkLabel.Visibility = Visibility.Hidden;
+            }
+        }
+        private void OpenLink(object sender, MouseButtonEventArgs e)
+        {
+            try
+            {
+                Process.Start(StringTable.GetText16());
+            }
+            catch
+            {
+            }
+        }
+    }
+}
+namespace Launcher
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    internal class ResourceStrings {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal ResourceStrings() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                // Created lazily on first access; the check is not locked, so two threads may each
+                // build one, and the last assignment wins.
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    // The manifest name is used exactly as written; the lookup resolves only when
+                    // it matches an embedded resource name in this assembly.
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("\u00A0.\u00A0", typeof(ResourceStrings).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+    }
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+    internal sealed class AppSettings2 : global::System.Configuration.ApplicationSettingsBase {
+        
+        /// <summary>
+        /// Synchronized wraps the settings so that access to them is serialized across threads.
+        /// </summary>
+        private static AppSettings2 defaultInstance = ((AppSettings2)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new AppSettings2())));
+        
+        public static AppSettings2 Default {
+            get {
+                return defaultInstance;
+            }
+        }
+    }
+}
