@@ -16,16 +16,16 @@ namespace Launcher {
 
                 IniFile launcherIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
 
-                if (launcherIni.aaf(StringTable.GetText159(), StringTable.GetString797()) == StringTable.GetText26()) {
+                if (launcherIni.ReadString(StringTable.GetText159(), StringTable.GetString797()) == StringTable.GetText26()) {
                     AppState.zl = true;
                     // The second INI path is relative to the application's base directory, built
                     // by plain concatenation.
-                    AppState.zg = AppDomain.CurrentDomain.BaseDirectory + launcherIni.aaf(StringTable.GetText159(), StringTable.GetString798());
+                    AppState.zg = AppDomain.CurrentDomain.BaseDirectory + launcherIni.ReadString(StringTable.GetText159(), StringTable.GetString798());
                     if (File.Exists(AppState.zg)) {
 
                         IniFile iniRoot = new IniFile(AppState.zg);
 
-                        if (iniRoot.aaf(StringTable.GetText3(), StringTable.GetString799()) == StringTable.GetText26()) {
+                        if (iniRoot.ReadString(StringTable.GetText3(), StringTable.GetString799()) == StringTable.GetText26()) {
                             return true;
                         } else {
                             return false;
@@ -90,8 +90,8 @@ namespace Launcher {
                     // empty catch then discards the whole profile without adding it.
                     try {
                         LoginProfile muLogin = new LoginProfile() {
-                            OnSystem = int.Parse(ini.aaf(StringTable.GetText3(), StringTable.GetString799())),
-                            Amount = int.Parse(ini.aaf(StringTable.GetText3(), StringTable.GetString953()))
+                            OnSystem = int.Parse(ini.ReadString(StringTable.GetText3(), StringTable.GetString799())),
+                            Amount = int.Parse(ini.ReadString(StringTable.GetText3(), StringTable.GetString953()))
                         };
 
                         muLogin.User = new string[muLogin.Amount];
@@ -100,8 +100,8 @@ namespace Launcher {
                         // INI keys are numbered from 1 while the arrays start at 0; with Amount 3
                         // the keys end in 1, 2 and 3 and fill indexes 0 to 2.
                         for (var i = 1; i <= muLogin.Amount; i++) {
-                            muLogin.User[i - 1] = ini.aaf(StringTable.GetText3(), StringTable.GetText1() + i).Replace(StringTable.GetText5(), StringTable.GetString801());
-                            muLogin.Password[i - 1] = ini.aaf(StringTable.GetText3(), StringTable.GetText2() + i).Replace(StringTable.GetText5(), StringTable.GetString801());
+                            muLogin.User[i - 1] = ini.ReadString(StringTable.GetText3(), StringTable.GetText1() + i).Replace(StringTable.GetText5(), StringTable.GetString801());
+                            muLogin.Password[i - 1] = ini.ReadString(StringTable.GetText3(), StringTable.GetText2() + i).Replace(StringTable.GetText5(), StringTable.GetString801());
                         }
 
                         MultLogins.Add(muLogin);

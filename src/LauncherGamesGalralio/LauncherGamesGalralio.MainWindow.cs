@@ -42,9 +42,9 @@ namespace LauncherGamesGalralio
         public MainWindow()
         {
             InitializeComponent();
-            // AppState.Window and the settings are set before any of the calls below, which read
+            // AppState.Main and the settings are set before any of the calls below, which read
             // AppSettings and LauncherConfig.
-            AppState.Window = this;
+            AppState.Main = this;
             AppState.Settings = AppSettings.Load();
             LauncherConfig.Load();
             AppState.Initialize();
@@ -659,11 +659,11 @@ namespace LauncherGamesGalralio
                     // value. 3 goes with the empty-second-line layout and 2 with the other.
                     if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
                     {
-                        FileInstaller.Update(StringTable.GetText138(), fullPath, 3);
+                        FileInstaller.FillFileWithLines(StringTable.GetText138(), fullPath, 3);
                     }
                     else
                     {
-                        FileInstaller.Update(StringTable.GetText138(), fullPath, 2);
+                        FileInstaller.FillFileWithLines(StringTable.GetText138(), fullPath, 2);
                     }
                 }
             }
@@ -679,11 +679,11 @@ namespace LauncherGamesGalralio
                 string fullPath2 = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
                 if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
                 {
-                    FileInstaller.Update(StringTable.GetText139(), fullPath2, 3);
+                    FileInstaller.FillFileWithLines(StringTable.GetText139(), fullPath2, 3);
                 }
                 else
                 {
-                    FileInstaller.Update(StringTable.GetText139(), fullPath2, 2);
+                    FileInstaller.FillFileWithLines(StringTable.GetText139(), fullPath2, 2);
                 }
             }
         }

@@ -169,9 +169,9 @@ namespace LauncherGamesGalralio
         {
             try
             {
-                // Two storage modes: when AutoRebootOut matches GetText15 the flag lives in the
+                // Two storage modes: when StorageMode matches GetText15 the flag lives in the
                 // registry, otherwise it is read from line 2 or line 3 of the GetText137 file.
-                if (AppState.AutoRebootOut == StringTable.GetText15())
+                if (AppState.StorageMode == StringTable.GetText15())
                 {
                     var regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
 
@@ -277,13 +277,13 @@ namespace LauncherGamesGalralio
         }
         /// <summary>
         /// Despite the parameter name, this writes the auto-reboot flag, in the registry or the
-        /// config file depending on AutoRebootOut.
+        /// config file depending on StorageMode.
         /// </summary>
         private void SetAutoReboot(bool auto_log)
         {
             if (auto_log)
             {
-                if (AppState.AutoRebootOut == StringTable.GetText15())
+                if (AppState.StorageMode == StringTable.GetText15())
                 {
                     RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
                     regestry_key.SetValue(StringTable.GetText136(), 1, RegistryValueKind.DWord);
@@ -294,7 +294,7 @@ namespace LauncherGamesGalralio
                     Application.Current.Dispatcher.Invoke(() => {
                         // Assumes AppState.Main is set; a null main window throws here after the
                         // registry write has already happened.
-                        AppState.Main.cbAutoReboot.IsChecked = true;
+                        AppState.Main.AutoStartCheckBox.IsChecked = true;
                     });
                    
                 }
@@ -313,20 +313,20 @@ namespace LauncherGamesGalralio
                         FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 2);
                     }
                     Application.Current.Dispatcher.Invoke(() => {
-                        AppState.Main.cbAutoReboot.IsChecked = true;
+                        AppState.Main.AutoStartCheckBox.IsChecked = true;
                     });
                 } 
             }
             else
             {
-                if (AppState.AutoRebootOut == StringTable.GetText15())
+                if (AppState.StorageMode == StringTable.GetText15())
                 {
                     RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
                     regestry_key.SetValue(StringTable.GetText136(), 0, RegistryValueKind.DWord);
                     regestry_key.Dispose();
                     regestry_key.Close();
                     Application.Current.Dispatcher.Invoke(() => {
-                        AppState.Main.cbAutoReboot.IsChecked = false;
+                        AppState.Main.AutoStartCheckBox.IsChecked = false;
                     });
                 }
                 else
@@ -341,7 +341,7 @@ namespace LauncherGamesGalralio
                         FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 2);
                     }
                     Application.Current.Dispatcher.Invoke(() => {
-                        AppState.Main.cbAutoReboot.IsChecked = false;
+                        AppState.Main.AutoStartCheckBox.IsChecked = false;
                     });
                 }
             }
@@ -401,7 +401,7 @@ namespace LauncherGamesGalralio
             IniFile configSChang = new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
             // The stored value is GetText93 followed by the index, e.g. "…" + "2" for the third
             // entry.
-            configSChang.SaveConfigString(StringTable.GetText159(), StringTable.GetText160(), StringTable.GetText93() + LanguageComboBox.SelectedIndex.ToString());
+            configSChang.Write(StringTable.GetText159(), StringTable.GetText160(), StringTable.GetText93() + LanguageComboBox.SelectedIndex.ToString());
             // Updated in memory too, so GetListLanguages and later reads see the new index without
             // reloading the file.
             AppSettings.LanguageIndex = LanguageComboBox.SelectedIndex.ToString();
@@ -517,7 +517,7 @@ namespace LauncherGamesGalralio
         }
         private void Localization_Selected_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            AppState.Language = AppState.GetLanguage(LanguageComboBox.SelectedIndex);
+            AppState.LanguageCode = AppState.GetLanguage(LanguageComboBox.SelectedIndex);
             LoadFlag(LanguageComboBox.SelectedIndex);
             TakeLanguages();
             ColorSchemeLoad();
