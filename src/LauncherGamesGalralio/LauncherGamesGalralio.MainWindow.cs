@@ -757,9 +757,9 @@ namespace LauncherGamesGalralio
             {
                 IAsyncResult asyncResult = tcpClient.BeginConnect(host, port, null, null);
                 // Waits up to two seconds on a worker thread so the UI thread is never blocked.
-                // The result is true once the connect attempt completes within that time and false
-                // when the time runs out.
-                if (!await Task.Run(() => asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2.0))))
+                // The result is true once the server accepts the connection within that time; a
+                // refused attempt also completes, so Connected tells the two apart.
+                if (!await Task.Run(() => asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2.0)) && tcpClient.Connected))
                 {
                     Dispatcher.Invoke(new Action(SetStatusOffline));
                 }
