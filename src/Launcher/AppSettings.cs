@@ -9,7 +9,7 @@ namespace Launcher {
     /// </summary>
     internal static class AppSettings {
 
-        private static IniFile LauncherIni => new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
+        internal static IniFile LauncherIni => new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
 
         private static Settings Current => AppState.Settings;
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Microsoft.Win32;
 using App.Text;
 using LauncherGamesGalralio;
 
@@ -65,9 +64,7 @@ namespace Launcher {
             get {
                 try {
                     if (StorageMode == StringTable.GetText15()) {
-                        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135())) {
-                            return Convert.ToInt32(key.GetValue(StringTable.GetText136(), 0)) == 1 ? StringTable.GetText26() : StringTable.GetText15();
-                        }
+                        return Convert.ToInt32(LauncherConfig.GetValue(StringTable.GetText136(), 0)) == 1 ? StringTable.GetText26() : StringTable.GetText15();
                     }
                     string[] lines = File.ReadAllLines(StringTable.GetText137());
                     return (lines[1] == string.Empty ? lines[2] : lines[1]) == StringTable.GetText138() ? StringTable.GetText26() : StringTable.GetText15();
@@ -82,9 +79,8 @@ namespace Launcher {
         /// touches StringTables.
         /// </summary>
         public static void Initialize() {
-            IniFile launcherIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
             LanguageCode = GetLanguage(int.Parse(AppSettings.LanguageIndex));
-            StorageMode = launcherIni.ReadString(StringTable.GetText159(), StringTable.GetText11());
+            StorageMode = AppSettings.LauncherIni.ReadString(StringTable.GetText159(), StringTable.GetText11());
             InsertedText = Settings.Titulo;
             ProcessName = Path.GetFileNameWithoutExtension(StringTable.GetText6());
             ExecutableName = AppDomain.CurrentDomain.FriendlyName;

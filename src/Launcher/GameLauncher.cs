@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls.Primitives;
-using Microsoft.Win32;
 using App.Text;
 
 namespace Launcher {
@@ -12,10 +11,8 @@ namespace Launcher {
         /// </summary>
         public static void Start() {
             FileInstaller.Completion.ContinueWith(update => {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135())) {
-                    if (System.Convert.ToInt32(key.GetValue(StringTable.GetText151(), 0)) != 1)
-                        return;
-                }
+                if (System.Convert.ToInt32(LauncherConfig.GetValue(StringTable.GetText151(), 0)) != 1)
+                    return;
                 AppState.Main.Dispatcher.Invoke(() => AppState.Main.LaunchButton.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent)));
             });
         }

@@ -13,8 +13,6 @@ namespace Launcher {
     /// </summary>
     internal static class LauncherConfig {
 
-        private static IniFile LauncherIni => new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
-
         /// <summary>
         /// Creates the GetText135 key, which the Options dialog opens without creating it.
         /// </summary>
@@ -26,12 +24,12 @@ namespace Launcher {
         /// The game folder; the launcher's own folder while none is stored.
         /// </summary>
         public static string InstallPath() {
-            string path = LauncherIni.ReadString(StringTable.GetText159(), StringTable.GetText12());
+            string path = AppSettings.LauncherIni.ReadString(StringTable.GetText159(), StringTable.GetText12());
             return path == string.Empty ? AppDomain.CurrentDomain.BaseDirectory : path;
         }
 
         public static void InstallPath(string path) {
-            LauncherIni.Write(StringTable.GetText159(), StringTable.GetText12(), path);
+            AppSettings.LauncherIni.Write(StringTable.GetText159(), StringTable.GetText12(), path);
         }
 
         public static string GetProfile() {
@@ -96,13 +94,16 @@ namespace Launcher {
             return File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
         }
 
-        private static object GetValue(string name, object missing) {
+        /// <summary>
+        /// A value of the GetText135 key, or missing when it is not there.
+        /// </summary>
+        internal static object GetValue(string name, object missing) {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135())) {
                 return key.GetValue(name, missing);
             }
         }
 
-        private static void SetValue(string name, object value, RegistryValueKind kind) {
+        internal static void SetValue(string name, object value, RegistryValueKind kind) {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135())) {
                 key.SetValue(name, value, kind);
             }

@@ -18,9 +18,7 @@ namespace Launcher {
         }
 
         public static bool IsEnabled() {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135())) {
-                return Convert.ToInt32(key.GetValue(StringTable.GetText84(), 0)) == 1;
-            }
+            return Convert.ToInt32(LauncherConfig.GetValue(StringTable.GetText84(), 0)) == 1;
         }
 
         public static bool IsActive() {
@@ -36,20 +34,14 @@ namespace Launcher {
         }
 
         public static void Enable() {
-            StoreChoice(1);
+            LauncherConfig.SetValue(StringTable.GetText84(), 1, RegistryValueKind.DWord);
             Activate();
         }
 
         public static void Disable() {
-            StoreChoice(0);
+            LauncherConfig.SetValue(StringTable.GetText84(), 0, RegistryValueKind.DWord);
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText82())) {
                 key.DeleteValue(GameExecutable, false);
-            }
-        }
-
-        private static void StoreChoice(int choice) {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135())) {
-                key.SetValue(StringTable.GetText84(), choice, RegistryValueKind.DWord);
             }
         }
     }
