@@ -66,7 +66,7 @@ namespace Launcher {
                     if (StorageMode == StringTable.GetText15()) {
                         return Convert.ToInt32(LauncherConfig.GetValue(StringTable.GetText136(), 0)) == 1 ? StringTable.GetText26() : StringTable.GetText15();
                     }
-                    string[] lines = File.ReadAllLines(StringTable.GetText137());
+                    string[] lines = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137());
                     return (lines[1] == string.Empty ? lines[2] : lines[1]) == StringTable.GetText138() ? StringTable.GetText26() : StringTable.GetText15();
                 } catch {
                     return StringTable.GetText15();

@@ -18,7 +18,10 @@ namespace Launcher {
                 Visible = true
             };
             var menu = new ContextMenu();
-            menu.MenuItems.Add(StringTable.GetString796(), (e, v) => System.Windows.Application.Current.Shutdown());
+            menu.MenuItems.Add(StringTable.GetString796(), (e, v) => {
+                notifyIcon.Dispose();
+                System.Windows.Application.Current.Shutdown();
+            });
 
             notifyIcon.ContextMenu = menu;
 

@@ -39,6 +39,8 @@ namespace LauncherGamesGalralio
 
         private string[] Imgs = new string[5];
 
+        private Mutex launchMutex;
+
         public MainWindow()
         {
             InitializeComponent();
@@ -430,8 +432,9 @@ namespace LauncherGamesGalralio
             // DownloadProgress_ValueChanged uses to enable the button.
             if (DownloadProgress.Value == DownloadProgress.Maximum)
             {
-                // Created with initial ownership and not kept in a field.
-                new Mutex(true, StringTable.GetText132());
+                // Created with initial ownership on the first launch and kept for the launcher's
+                // lifetime.
+                launchMutex = launchMutex ?? new Mutex(true, StringTable.GetText132());
                 if (AppState.LaunchMode == StringTable.GetText26())
                 {
                     try
@@ -615,9 +618,9 @@ namespace LauncherGamesGalralio
                 // With the second line empty, the autostart flag is read from the third line,
                 // otherwise from the second. Any missing file or short file lands in the empty
                 // catch and leaves the box unchanged.
-                if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[1] == string.Empty)
                 {
-                    if (File.ReadAllLines(StringTable.GetText137())[2] == StringTable.GetText138())
+                    if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[2] == StringTable.GetText138())
                     {
                         AutoStartCheckBox.IsChecked = true;
                     }
@@ -627,7 +630,7 @@ namespace LauncherGamesGalralio
                     }
                     return;
                 }
-                if (File.ReadAllLines(StringTable.GetText137())[1] == StringTable.GetText138())
+                if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[1] == StringTable.GetText138())
                 {
                     AutoStartCheckBox.IsChecked = true;
                 }
@@ -656,14 +659,21 @@ namespace LauncherGamesGalralio
                 {
                     string fullPath = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
                     // Applies the same rule as LoadAutoLogin when choosing which line receives the
-                    // value. 3 goes with the empty-second-line layout and 2 with the other.
-                    if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                    // value. 3 goes with the empty-second-line layout and 2 with the other. As
+                    // there, a missing or short file is left as it is.
+                    try
                     {
-                        FileInstaller.FillFileWithLines(StringTable.GetText138(), fullPath, 3);
+                        if (File.ReadAllLines(fullPath)[1] == string.Empty)
+                        {
+                            FileInstaller.FillFileWithLines(StringTable.GetText138(), fullPath, 3);
+                        }
+                        else
+                        {
+                            FileInstaller.FillFileWithLines(StringTable.GetText138(), fullPath, 2);
+                        }
                     }
-                    else
+                    catch
                     {
-                        FileInstaller.FillFileWithLines(StringTable.GetText138(), fullPath, 2);
                     }
                 }
             }
@@ -677,13 +687,19 @@ namespace LauncherGamesGalralio
             else
             {
                 string fullPath2 = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
-                if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                try
                 {
-                    FileInstaller.FillFileWithLines(StringTable.GetText139(), fullPath2, 3);
+                    if (File.ReadAllLines(fullPath2)[1] == string.Empty)
+                    {
+                        FileInstaller.FillFileWithLines(StringTable.GetText139(), fullPath2, 3);
+                    }
+                    else
+                    {
+                        FileInstaller.FillFileWithLines(StringTable.GetText139(), fullPath2, 2);
+                    }
                 }
-                else
+                catch
                 {
-                    FileInstaller.FillFileWithLines(StringTable.GetText139(), fullPath2, 2);
                 }
             }
         }

@@ -83,6 +83,7 @@ namespace LauncherGamesGalralio
             // Same mirroring as the auto-start flag: CloseOptionSettings always writes
             // rgFullScreen, so it must start from the stored value.
             rgFullScreen = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1 ? true : false);
+            regestry_key.Close();
 
             GetAutoRebootState();
             GetAntilagState();
@@ -187,9 +188,9 @@ namespace LauncherGamesGalralio
                     }
                     regestry_key.Close();
                 }
-                else if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                else if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[1] == string.Empty)
                 {
-                    if (File.ReadAllLines(StringTable.GetText137())[2] == StringTable.GetText138())
+                    if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[2] == StringTable.GetText138())
                     {
                         AutostartCheckBox.IsChecked = true;
                         autoreboot = true;
@@ -201,7 +202,7 @@ namespace LauncherGamesGalralio
                     }
                     
                 }
-                else if (File.ReadAllLines(StringTable.GetText137())[1] == StringTable.GetText138())
+                else if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[1] == StringTable.GetText138())
                 {
                     AutostartCheckBox.IsChecked = true;
                     autoreboot = true;
@@ -227,9 +228,8 @@ namespace LauncherGamesGalralio
                 RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
 
                 // Startup is treated as enabled whenever the stored value differs from GetText155
-                // (case-insensitive), so a missing value, read back as an empty string, also
-                // counts as enabled unless GetText155 is itself empty.
-                if (string.Compare(Convert.ToString(regestry_key.GetValue(strValueName, RegistryValueKind.String)), StringTable.GetText155(), true) != 0)
+                // (case-insensitive); a missing value reads back as an empty string.
+                if (string.Compare(Convert.ToString(regestry_key.GetValue(strValueName, string.Empty)), StringTable.GetText155(), true) != 0)
                 {
                     this.StartupCheckBox.IsChecked = true;
                     autolog = true;
@@ -263,9 +263,9 @@ namespace LauncherGamesGalralio
                 {
                     string stValueNameForUnstall = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
                     RegistryKey demessage = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
-                    // DeleteValue throws when the value is absent; the catch swallows that, so
-                    // disabling an already-disabled startup is a silent no-op.
-                    demessage.DeleteValue(stValueNameForUnstall);
+                    // An absent value is no error, so disabling an already-disabled startup is a
+                    // no-op that still releases the key.
+                    demessage.DeleteValue(stValueNameForUnstall, false);
                     demessage.Dispose();
                     demessage.Close();
                 }
@@ -301,16 +301,21 @@ namespace LauncherGamesGalralio
                 else
                 {
                    string CreatedFileSsT = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
-                    // This reads the relative path while the write below uses the base-directory
-                    // path; the line chosen (3 when line 2 is empty, else 2) mirrors the layout
-                    // detected in GetAutoRebootState.
-                    if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                    // The line chosen (3 when line 2 is empty, else 2) mirrors the layout detected
+                    // in GetAutoRebootState; a missing or short file is left as it is there.
+                    try
                     {
-                        FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 3);
+                        if (File.ReadAllLines(CreatedFileSsT)[1] == string.Empty)
+                        {
+                            FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 3);
+                        }
+                        else
+                        {
+                            FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 2);
+                        }
                     }
-                    else
+                    catch
                     {
-                        FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 2);
                     }
                     Application.Current.Dispatcher.Invoke(() => {
                         AppState.Main.AutoStartCheckBox.IsChecked = true;
@@ -332,13 +337,19 @@ namespace LauncherGamesGalralio
                 else
                 {
                     string CreatedFileSsT = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
-                    if (File.ReadAllLines(StringTable.GetText137())[1] == string.Empty)
+                    try
                     {
-                        FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 3);
+                        if (File.ReadAllLines(CreatedFileSsT)[1] == string.Empty)
+                        {
+                            FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 3);
+                        }
+                        else
+                        {
+                            FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 2);
+                        }
                     }
-                    else
+                    catch
                     {
-                        FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 2);
                     }
                     Application.Current.Dispatcher.Invoke(() => {
                         AppState.Main.AutoStartCheckBox.IsChecked = false;

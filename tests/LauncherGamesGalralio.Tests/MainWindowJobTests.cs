@@ -139,6 +139,26 @@ namespace LauncherGamesGalralio.Tests
         }
 
         [Fact]
+        public void FileStoredAutoRebootIsReadBesideTheLauncherFromAnyWorkingDirectory()
+        {
+            string flags = BaseDirectory + StringTable.GetText137();
+            string workingDirectory = Environment.CurrentDirectory;
+            File.WriteAllLines(flags, new[] { "a", string.Empty, StringTable.GetText138() });
+            try
+            {
+                Environment.CurrentDirectory = folder;
+                AppState.StorageMode = StringTable.GetText26();
+
+                Assert.Equal(StringTable.GetText26(), AppState.LaunchMode);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = workingDirectory;
+                File.Delete(flags);
+            }
+        }
+
+        [Fact]
         public void EnableMakesTheFeatureEnabledAndActiveAndDisableNeither()
         {
             LauncherConfig.InstallPath(folder);

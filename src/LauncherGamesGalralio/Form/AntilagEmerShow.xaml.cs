@@ -633,6 +633,7 @@ namespace LauncherGamesGalralio.Form
         private void CheckboxStartScreenClickEvent(object sender, RoutedEventArgs e)
         {
             valueStartScreen = (ToggleSixCheck.IsChecked == true) ? StringTable.GetText26() : StringTable.GetText15();
+            ToggleStateStartScreen(ToggleSixCheck.IsChecked == true);
         }
 
         private void CheckboxNewRankClickEvent(object sender, RoutedEventArgs e)
