@@ -34,7 +34,7 @@ namespace Launcher {
         }
 
         public static string WindowTitle => Current.Titulo;
-        public static string ado => Current.Titulo;
+        public static string TrayText => Current.Titulo;
         public static string LogoUrl => Current.LinkIngLogo;
         public static string BannerImageUrl => Current.LinkIngMineSlide;
         public static string BannerLinkUrl => Current.LinkMineSlide;

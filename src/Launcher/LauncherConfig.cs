@@ -71,11 +71,11 @@ namespace Launcher {
         /// <summary>
         /// Louis and Matrix share the antilag file at GetText18 and are told apart by their INI.
         /// </summary>
-        public static bool IsXboxEmuMirror1() {
+        public static bool IsAntilagLouis() {
             return Installed(StringTable.GetText18()) && Installed(StringTable.GetText23());
         }
 
-        public static bool IsXboxEmuMirror2() {
+        public static bool IsAntilagMatrix() {
             return Installed(StringTable.GetText18()) && Installed(StringTable.GetText25());
         }
 
@@ -86,7 +86,7 @@ namespace Launcher {
         /// <summary>
         /// The tray balloon's text, the one wording that carries AppState.InsertedText.
         /// </summary>
-        public static string aaw() {
+        public static string BalloonText() {
             return StringTables.Lookup(StringTables.SeptenaryTable, StringTable.GetString771());
         }
 

@@ -11,10 +11,10 @@ namespace Launcher {
 
         private readonly NotifyIcon notifyIcon;
         public TrayIcon() {
-            var icone = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText0();
+            var iconPath = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText0();
             notifyIcon = new NotifyIcon {
-                Text = AppSettings.ado,
-                Icon = new System.Drawing.Icon(icone),
+                Text = AppSettings.TrayText,
+                Icon = new System.Drawing.Icon(iconPath),
                 Visible = true
             };
             var menu = new ContextMenu();
@@ -26,11 +26,11 @@ namespace Launcher {
             notifyIcon.ContextMenu = menu;
 
             string title = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText231());
-            string body = LauncherConfig.aaw();
+            string body = LauncherConfig.BalloonText();
 
             // The balloon appears only when the body has visible text; empty or whitespace-only
             // text shows no balloon. The tip is requested for 3000 ms.
-            if (!string.IsNullOrEmpty(body) && !string.IsNullOrWhiteSpace(body)) {
+            if (!string.IsNullOrWhiteSpace(body)) {
 
                 notifyIcon.BalloonTipTitle = title;
                 notifyIcon.BalloonTipText = body;

@@ -457,12 +457,12 @@ namespace LauncherGamesGalralio
         {
             // Checks run in order, so only the first matching antilag dialog opens; if none
             // matches, the click does nothing.
-            if (LauncherConfig.IsXboxEmuMirror1())
+            if (LauncherConfig.IsAntilagLouis())
             {
                 new AntilagLouis { Owner = this }.ShowDialog();
                 return;
             }
-            else if(LauncherConfig.IsXboxEmuMirror2())
+            else if(LauncherConfig.IsAntilagMatrix())
             {
                 new AntilagMatrix { Owner = this }.ShowDialog();
                 return;

@@ -39,17 +39,17 @@ namespace LauncherGamesGalralio.Tests
             string emerogetik = BaseDirectory + StringTable.GetText153();
             try
             {
-                Assert.False(LauncherConfig.IsXboxEmuMirror1() || LauncherConfig.IsXboxEmuMirror2() || LauncherConfig.IsAntilagEmerogetik());
+                Assert.False(LauncherConfig.IsAntilagLouis() || LauncherConfig.IsAntilagMatrix() || LauncherConfig.IsAntilagEmerogetik());
 
                 File.WriteAllText(louis, string.Empty);
-                Assert.False(LauncherConfig.IsXboxEmuMirror1());
+                Assert.False(LauncherConfig.IsAntilagLouis());
                 File.WriteAllText(shared, string.Empty);
-                Assert.True(LauncherConfig.IsXboxEmuMirror1());
-                Assert.False(LauncherConfig.IsXboxEmuMirror2());
+                Assert.True(LauncherConfig.IsAntilagLouis());
+                Assert.False(LauncherConfig.IsAntilagMatrix());
 
                 File.Delete(louis);
                 File.WriteAllText(matrix, string.Empty);
-                Assert.True(LauncherConfig.IsXboxEmuMirror2());
+                Assert.True(LauncherConfig.IsAntilagMatrix());
 
                 File.WriteAllText(emerogetik, string.Empty);
                 Assert.True(LauncherConfig.IsAntilagEmerogetik());

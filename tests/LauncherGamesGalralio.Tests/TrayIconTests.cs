@@ -19,7 +19,7 @@ namespace LauncherGamesGalralio.Tests
                 Assert.True(icon.Visible);
                 Assert.Equal(AppState.Settings.Titulo, icon.Text);
                 Assert.Equal(StringTable.GetString796(), Assert.Single(icon.ContextMenu.MenuItems.Cast<MenuItem>()).Text);
-                Assert.Equal(LauncherConfig.aaw(), icon.BalloonTipText);
+                Assert.Equal(LauncherConfig.BalloonText(), icon.BalloonTipText);
                 Assert.NotEmpty(icon.BalloonTipText);
             }
             finally
