@@ -33,11 +33,11 @@ namespace LauncherGamesGalralio
             public DateTime PubDate { get; set; }
         }
 
-        private int NewPost = 0;
+        private int CurrentSlide = 0;
 
-        private int ColorChecker = 0;
+        private int StatusOnline = 0;
 
-        private string[] Imgs = new string[5];
+        private string[] SlideImages = new string[5];
 
         private Mutex launchMutex;
 
@@ -52,9 +52,9 @@ namespace LauncherGamesGalralio
             AppState.Initialize();
             Title = AppSettings.WindowTitle;
             PathTextBox.Text = LauncherConfig.InstallPath();
-            ShowAnn(AppSettings.LogoUrl);
+            ShowLogo(AppSettings.LogoUrl);
             SponsorLabel.Content = AppSettings.SponsorText;
-            LinkBtnLoadingContent();
+            LoadLinkButtonTexts();
             LoadAutoLogin();
             LoadIcon();
             new TrayIcon();
@@ -89,7 +89,7 @@ namespace LauncherGamesGalralio
                     client.DownloadFile(gifUrl, tempGifPath);
                 }
                 BitmapImage gifSource = new BitmapImage(new Uri(tempGifPath));
-                ImageBehavior.SetAnimatedSource(BannerImage, (ImageSource)gifSource);
+                ImageBehavior.SetAnimatedSource(BannerImage, gifSource);
             }
             catch
             {
@@ -102,9 +102,9 @@ namespace LauncherGamesGalralio
             NewsHeaderLabel.Visibility = Visibility.Visible;
             LoadNewsFeed();
             SlideImage.Visibility = Visibility.Visible;
-            LoadFirstNews();
-            // Shows the first slide, since NewPost starts at 0.
-            ListviewFirstNews(Imgs[NewPost]);
+            LoadSlideImages();
+            // Shows the first slide, since CurrentSlide starts at 0.
+            ShowFirstSlide(SlideImages[CurrentSlide]);
         }
 
         private void LoadNewsFeed()
@@ -119,12 +119,11 @@ namespace LauncherGamesGalralio
                     List<NewsItem> items = new List<NewsItem>();
                     foreach (NewsFeed.NewsEntry entry in entries)
                     {
-                        NewsItem newsItem = new NewsItem
+                        items.Add(new NewsItem
                         {
                             Title = entry.Date + StringTable.GetText124() + entry.Title,
                             Url = entry.Url
-                        };
-                        items.Add(newsItem);
+                        });
                     }
                     NewsList.ItemsSource = items;
                     return;
@@ -132,38 +131,34 @@ namespace LauncherGamesGalralio
                 try
                 {
                     List<string> listFeedLinks = new List<string>();
-                    string WebAddress = AppSettings.NewsAddress;
+                    string webAddress = AppSettings.NewsAddress;
                     // Trims the trailing slash so the address can be joined directly to the path
                     // that BuildNewsUrl returns.
-                    if (WebAddress.EndsWith(StringTable.GetText125()))
+                    if (webAddress.EndsWith(StringTable.GetText125()))
                     {
-                        WebAddress = WebAddress.TrimEnd('/');
+                        webAddress = webAddress.TrimEnd('/');
                     }
                     // One feed URL is built per comma-separated name. For example, "a,b" gives two
                     // URLs, each loaded in turn.
-                    string[] array = AppSettings.NewsFileNames.Split(',');
-                    foreach (string text in array)
+                    foreach (string fileName in AppSettings.NewsFileNames.Split(','))
                     {
-                        string item = WebAddress + BuildNewsUrl(AppSettings.NewsType, text, AppSettings.NewsMaxCount);
-                        listFeedLinks.Add(item);
+                        listFeedLinks.Add(webAddress + BuildNewsUrl(AppSettings.NewsType, fileName, AppSettings.NewsMaxCount));
                     }
                     List<NewsItem> list = new List<NewsItem>();
-                    foreach (string item2 in listFeedLinks)
+                    foreach (string feedLink in listFeedLinks)
                     {
                         XmlDocument xmlDocument = new XmlDocument();
                         // Any load or parse failure, or a node missing a selected child, throws
                         // out to the empty catch. The list then keeps its previous ItemsSource.
-                        xmlDocument.Load(item2);
-                        XmlNodeList xmlNodeList = xmlDocument.SelectNodes(StringTable.GetText126());
-                        foreach (XmlNode item3 in xmlNodeList)
+                        xmlDocument.Load(feedLink);
+                        foreach (XmlNode node in xmlDocument.SelectNodes(StringTable.GetText126()))
                         {
-                            NewsItem newsItem = new NewsItem
+                            list.Add(new NewsItem
                             {
-                                Title = DateTime.Parse(item3.SelectSingleNode(StringTable.GetText127()).InnerText).ToString(StringTable.GetText128()) + StringTable.GetText124() + item3.SelectSingleNode(StringTable.GetText129()).InnerText,
-                                Url = item3.SelectSingleNode(StringTable.GetText130()).InnerText,
-                                PubDate = DateTime.Parse(item3.SelectSingleNode(StringTable.GetText127()).InnerText)
-                            };
-                            list.Add(newsItem);
+                                Title = DateTime.Parse(node.SelectSingleNode(StringTable.GetText127()).InnerText).ToString(StringTable.GetText128()) + StringTable.GetText124() + node.SelectSingleNode(StringTable.GetText129()).InnerText,
+                                Url = node.SelectSingleNode(StringTable.GetText130()).InnerText,
+                                PubDate = DateTime.Parse(node.SelectSingleNode(StringTable.GetText127()).InnerText)
+                            });
                         }
                     }
                     // Entries from every feed are merged first, then ordered newest first by
@@ -291,17 +286,17 @@ namespace LauncherGamesGalralio
             {
                 // A positive Delta (wheel up) lowers the offset and scrolls up. Setting Handled
                 // stops the ListView from also applying its own wheel scrolling.
-                scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset - (double)e.Delta);
+                scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset - e.Delta);
                 e.Handled = true;
             }
         }
 
-        private void LoadFirstNews()
+        private void LoadSlideImages()
         {
-            Imgs = new string[] { AppSettings.SlideImage1, AppSettings.SlideImage2, AppSettings.SlideImage3, AppSettings.SlideImage4, AppSettings.SlideImage5 };
+            SlideImages = new string[] { AppSettings.SlideImage1, AppSettings.SlideImage2, AppSettings.SlideImage3, AppSettings.SlideImage4, AppSettings.SlideImage5 };
         }
 
-        private void ListviewFirstNews(string imageUrl)
+        private void ShowFirstSlide(string imageUrl)
         {
             try
             {
@@ -349,19 +344,19 @@ namespace LauncherGamesGalralio
 
         private void Timer_Tick(object sender, EventArgs e)
         {
-            // Steps through the five slides and wraps back to the start. For example, NewPost 4
-            // becomes (4 + 1) % 5 = 0. Imgs.Length sets the cycle length, so it must match the
-            // five cases in Image_MouseDown.
-            NewPost = (NewPost + 1) % Imgs.Length;
-            StartImageLoading(Imgs[NewPost]);
+            // Steps through the five slides and wraps back to the start. For example, CurrentSlide
+            // 4 becomes (4 + 1) % 5 = 0. SlideImages.Length sets the cycle length, so it must match
+            // the five cases in Image_MouseDown.
+            CurrentSlide = (CurrentSlide + 1) % SlideImages.Length;
+            StartImageLoading(SlideImages[CurrentSlide]);
         }
 
         private void Image_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // NewPost is the index of the slide currently on screen, and each case opens the link
-            // at the same position as its image in Imgs. Any index outside 0 to 4 falls through
-            // and does nothing.
-            switch (NewPost)
+            // CurrentSlide is the index of the slide currently on screen, and each case opens the
+            // link at the same position as its image in SlideImages. Any index outside 0 to 4 falls
+            // through and does nothing.
+            switch (CurrentSlide)
             {
                 case 0:
                     try
@@ -416,7 +411,7 @@ namespace LauncherGamesGalralio
             }
         }
 
-        private void ShowAnn(string imagePath)
+        private void ShowLogo(string imagePath)
         {
             BitmapImage bitmapImage = new BitmapImage();
             bitmapImage.BeginInit();
@@ -490,12 +485,12 @@ namespace LauncherGamesGalralio
 
         private async void CloseButton_Click(object sender, RoutedEventArgs e)
         {
-            await CloseLaunchers();
+            await CloseLauncher();
         }
 
-        private async Task CloseLaunchers()
+        private async Task CloseLauncher()
         {
-            ((Storyboard)base.Resources[StringTable.GetString945()]).Begin();
+            ((Storyboard)Resources[StringTable.GetString945()]).Begin();
             // Gives the closing storyboard two seconds to play before the window closes and the
             // application shuts down.
             await Task.Delay(2000);
@@ -577,7 +572,7 @@ namespace LauncherGamesGalralio
             }
         }
 
-        private void LinkBtnLoadingContent()
+        private void LoadLinkButtonTexts()
         {
             HelpButton.Content = AppSettings.HelpText;
             ForumButton.Content = AppSettings.ForumText;
@@ -708,10 +703,10 @@ namespace LauncherGamesGalralio
         {
             LaunchButton.FontSize = 16.75;
             ControlTranslator.TranslateControls(this, StringTables.SecondaryTable);
-            // ColorChecker is 1 only after SetStatusOnline. Translations runs after the status may
+            // StatusOnline is 1 only after SetStatusOnline. Translations runs after the status may
             // already be set, so it picks the localized text from this flag rather than
             // overwriting it with a fixed value.
-            if (ColorChecker == 1)
+            if (StatusOnline == 1)
             {
                 StatusLabel.Content = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText140());
                 return;
@@ -721,7 +716,7 @@ namespace LauncherGamesGalralio
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            ((Storyboard)base.Resources[StringTable.GetText142()]).Begin();
+            ((Storyboard)Resources[StringTable.GetText142()]).Begin();
         }
 
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
@@ -758,7 +753,7 @@ namespace LauncherGamesGalralio
                     Uri iconUrl = new Uri(fullPath, UriKind.RelativeOrAbsolute);
                     // The icon is loaded only when the file exists beside the executable. A file
                     // that cannot be decoded is ignored.
-                    base.Icon = BitmapFrame.Create(iconUrl);
+                    Icon = BitmapFrame.Create(iconUrl);
                 }
             }
             catch
@@ -766,7 +761,7 @@ namespace LauncherGamesGalralio
             }
         }
 
-        private async void LoadStatusAPI(string host, int port)
+        private async void CheckServerStatus(string host, int port)
         {
             TcpClient tcpClient = new TcpClient();
             try
@@ -804,7 +799,7 @@ namespace LauncherGamesGalralio
             {
                 StatusTitleLabel.Visibility = Visibility.Visible;
                 StatusLabel.Visibility = Visibility.Visible;
-                LoadStatusAPI(AppSettings.StatusHost, Convert.ToInt32(AppSettings.StatusPort));
+                CheckServerStatus(AppSettings.StatusHost, Convert.ToInt32(AppSettings.StatusPort));
             }
             else
             {
@@ -890,16 +885,16 @@ namespace LauncherGamesGalralio
             }
         }
 
-        internal static string BuildNewsUrl(string postType, string fileName, string maxNumberVerse)
+        internal static string BuildNewsUrl(string postType, string fileName, string maxCount)
         {
             string result = string.Empty;
             if (postType == StringTable.GetText144())
             {
-                result = StringTable.GetText145() + fileName + StringTable.GetText146() + maxNumberVerse;
+                result = StringTable.GetText145() + fileName + StringTable.GetText146() + maxCount;
             }
             else if (postType == StringTable.GetText147())
             {
-                result = StringTable.GetText148() + fileName + StringTable.GetText149() + maxNumberVerse;
+                result = StringTable.GetText148() + fileName + StringTable.GetText149() + maxCount;
             }
 
             // Returns an empty string when postType matches neither type, so the feed URL becomes
@@ -912,7 +907,7 @@ namespace LauncherGamesGalralio
             StatusTitleLabel.Content = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText150());
             StatusLabel.Foreground = new SolidColorBrush(Colors.Red);
             StatusLabel.Content = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText141());
-            ColorChecker = 0;
+            StatusOnline = 0;
         }
 
         private void SetStatusOnline()
@@ -921,7 +916,7 @@ namespace LauncherGamesGalralio
             // Opaque green, given by alpha 255 with red 8, green 191 and blue 41.
             StatusLabel.Foreground = new SolidColorBrush(Color.FromArgb(byte.MaxValue, 8, 191, 41));
             StatusLabel.Content = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText140());
-            ColorChecker = 1;
+            StatusOnline = 1;
         }
 
         private void SetStatusUnreachable()
@@ -931,7 +926,7 @@ namespace LauncherGamesGalralio
             StatusTitleLabel.Content = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText150());
             StatusLabel.Foreground = new SolidColorBrush(Colors.Red);
             StatusLabel.Content = StringTables.Lookup(StringTables.SecondaryTable, StringTable.GetText141());
-            ColorChecker = 0;
+            StatusOnline = 0;
         }
     }
 }
