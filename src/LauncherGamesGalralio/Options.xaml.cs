@@ -16,8 +16,8 @@ namespace LauncherGamesGalralio
     /// </summary>
     public partial class Options : Window
     {
-        bool autolog, autoreboot, takestargame;
-        bool rgFullScreen;
+        bool autoLog, autoReboot, autoStartGame;
+        bool fullScreen;
         int selectedStyle, selectedLanguage;
 
         public Options()
@@ -31,7 +31,7 @@ namespace LauncherGamesGalralio
             GetOptionsSettings();
             SetIcon();
 
-            LoadStyleOption();
+            LoadLinkOption();
         }
 
         void SetIcon()
@@ -69,29 +69,29 @@ namespace LauncherGamesGalralio
             RegionComboBox.SelectedIndex = LauncherConfig.SelectInLanguages();
 
             
-            RegistryKey regestry_key = Registry.CurrentUser.OpenSubKey(StringTable.GetText135(), true);
+            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(StringTable.GetText135(), true);
             
             // Reads the value once per assignment; a missing key makes OpenSubKey return null and
             // this line throws, and the constructor has no catch around it. The default passed
             // here is the RegistryValueKind.DWord enum, so an absent value converts to that enum's
             // number and reads as on only if it equals 1.
-            LouisCheckBox.IsChecked = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText151(), RegistryValueKind.DWord)) == 1 ? true : false);
+            LouisCheckBox.IsChecked = (Convert.ToInt32(registryKey.GetValue(StringTable.GetText151(), RegistryValueKind.DWord)) == 1);
             // The field mirrors the checkbox so that saving without touching it writes back the
             // same state instead of turning it off.
-            takestargame = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText151(), RegistryValueKind.DWord)) == 1 ? true : false);
-            MatrixCheckBox.IsChecked = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1 ? true : false);
+            autoStartGame = (Convert.ToInt32(registryKey.GetValue(StringTable.GetText151(), RegistryValueKind.DWord)) == 1);
+            MatrixCheckBox.IsChecked = (Convert.ToInt32(registryKey.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1);
             // Same mirroring as the auto-start flag: CloseOptionSettings always writes
-            // rgFullScreen, so it must start from the stored value.
-            rgFullScreen = (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1 ? true : false);
-            regestry_key.Close();
+            // fullScreen, so it must start from the stored value.
+            fullScreen = (Convert.ToInt32(registryKey.GetValue(StringTable.GetText152(), RegistryValueKind.DWord)) == 1);
+            registryKey.Close();
 
             GetAutoRebootState();
             GetAntilagState();
-            GetLanguagesInformations();
-            GetRegionInformation();
+            GetLanguageState();
+            GetRegionState();
             GetAccountState();
             // Startup controls show only when AutostartSupport equals the GetText26 flag string;
-            // otherwise they are hidden and autolog stays false. Save then still calls
+            // otherwise they are hidden and autoLog stays false. Save then still calls
             // SetAutoLogOption(false), which tries to delete the entry.
             if (AppSettings.AutostartSupport == StringTable.GetText26())
             {
@@ -150,7 +150,7 @@ namespace LauncherGamesGalralio
             }
             AntilagButton.Visibility = Visibility.Hidden;
         }
-        void GetLanguagesInformations()
+        void GetLanguageState()
         {
             if (AppSettings.LanguageSupport != StringTable.GetText26())
             {
@@ -158,7 +158,7 @@ namespace LauncherGamesGalralio
                 FlagImage.Visibility = Visibility.Hidden;
             }
         }
-        void GetRegionInformation()
+        void GetRegionState()
         {
             if (AppSettings.RegionSupport != StringTable.GetText26())
             {
@@ -174,43 +174,43 @@ namespace LauncherGamesGalralio
                 // registry, otherwise it is read from line 2 or line 3 of the GetText137 file.
                 if (AppState.StorageMode == StringTable.GetText15())
                 {
-                    var regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+                    var registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
 
-                    if (Convert.ToInt32(regestry_key.GetValue(StringTable.GetText136(), RegistryValueKind.DWord)) == 1)
+                    if (Convert.ToInt32(registryKey.GetValue(StringTable.GetText136(), RegistryValueKind.DWord)) == 1)
                     {
                         AutostartCheckBox.IsChecked = true;
-                        autoreboot = true;
+                        autoReboot = true;
                     }
                     else
                     {
                         AutostartCheckBox.IsChecked = false;
-                        autoreboot = false;
+                        autoReboot = false;
                     }
-                    regestry_key.Close();
+                    registryKey.Close();
                 }
                 else if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[1] == string.Empty)
                 {
                     if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[2] == StringTable.GetText138())
                     {
                         AutostartCheckBox.IsChecked = true;
-                        autoreboot = true;
+                        autoReboot = true;
                     }
                     else
                     {
                         AutostartCheckBox.IsChecked = false;
-                        autoreboot = false;
+                        autoReboot = false;
                     }
                     
                 }
                 else if (File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137())[1] == StringTable.GetText138())
                 {
                     AutostartCheckBox.IsChecked = true;
-                    autoreboot = true;
+                    autoReboot = true;
                 }
                 else
                 {
                     AutostartCheckBox.IsChecked = false;
-                    autoreboot = false;
+                    autoReboot = false;
                 }
             }
             catch
@@ -225,49 +225,49 @@ namespace LauncherGamesGalralio
                 // The value name is the full executable path, so moving the launcher folder makes
                 // an existing entry unrecognised and a later disable fails to find it.
                 string strValueName = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
-                RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
+                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
 
                 // Startup is treated as enabled whenever the stored value differs from GetText155
                 // (case-insensitive); a missing value reads back as an empty string.
-                if (string.Compare(Convert.ToString(regestry_key.GetValue(strValueName, string.Empty)), StringTable.GetText155(), true) != 0)
+                if (string.Compare(Convert.ToString(registryKey.GetValue(strValueName, string.Empty)), StringTable.GetText155(), true) != 0)
                 {
                     this.StartupCheckBox.IsChecked = true;
-                    autolog = true;
+                    autoLog = true;
                 }
                 else
                 {
                     this.StartupCheckBox.IsChecked = false;
-                    autolog = false;
+                    autoLog = false;
                 }
-                regestry_key.Close();
+                registryKey.Close();
             }
             catch
             {
                 return;
             }
         }
-        private void SetAutoLogOption(bool auto_log)
+        private void SetAutoLogOption(bool enabled)
         {
             try
             {
-                if (auto_log)
+                if (enabled)
                 {
                     string strValueName = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
                     string strValue = StringTable.GetText156();
-                    RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
-                    regestry_key.SetValue(strValueName, strValue, RegistryValueKind.String);
-                    regestry_key.Dispose();
-                    regestry_key.Close();
+                    RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
+                    registryKey.SetValue(strValueName, strValue, RegistryValueKind.String);
+                    registryKey.Dispose();
+                    registryKey.Close();
                 }
                 else
                 {
-                    string stValueNameForUnstall = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
-                    RegistryKey demessage = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
+                    string strValueName = AppDomain.CurrentDomain.BaseDirectory + AppState.ExecutableName;
+                    RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetText154());
                     // An absent value is no error, so disabling an already-disabled startup is a
                     // no-op that still releases the key.
-                    demessage.DeleteValue(stValueNameForUnstall, false);
-                    demessage.Dispose();
-                    demessage.Close();
+                    registryKey.DeleteValue(strValueName, false);
+                    registryKey.Dispose();
+                    registryKey.Close();
                 }
             }
             catch
@@ -276,19 +276,19 @@ namespace LauncherGamesGalralio
             }
         }
         /// <summary>
-        /// Despite the parameter name, this writes the auto-reboot flag, in the registry or the
-        /// config file depending on StorageMode.
+        /// Writes the auto-reboot flag, in the registry or the config file depending on
+        /// StorageMode.
         /// </summary>
-        private void SetAutoReboot(bool auto_log)
+        private void SetAutoReboot(bool enabled)
         {
-            if (auto_log)
+            if (enabled)
             {
                 if (AppState.StorageMode == StringTable.GetText15())
                 {
-                    RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
-                    regestry_key.SetValue(StringTable.GetText136(), 1, RegistryValueKind.DWord);
-                    regestry_key.Dispose();
-                    regestry_key.Close();
+                    RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+                    registryKey.SetValue(StringTable.GetText136(), 1, RegistryValueKind.DWord);
+                    registryKey.Dispose();
+                    registryKey.Close();
                     // Keeps the main window's auto-reboot checkbox in step with the saved value;
                     // Invoke marshals onto the UI thread.
                     Application.Current.Dispatcher.Invoke(() => {
@@ -300,18 +300,18 @@ namespace LauncherGamesGalralio
                 }
                 else
                 {
-                   string CreatedFileSsT = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
+                   string filePath = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
                     // The line chosen (3 when line 2 is empty, else 2) mirrors the layout detected
                     // in GetAutoRebootState; a missing or short file is left as it is there.
                     try
                     {
-                        if (File.ReadAllLines(CreatedFileSsT)[1] == string.Empty)
+                        if (File.ReadAllLines(filePath)[1] == string.Empty)
                         {
-                            FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 3);
+                            FileInstaller.FillFileWithLines(StringTable.GetText138(), filePath, 3);
                         }
                         else
                         {
-                            FileInstaller.FillFileWithLines(StringTable.GetText138(), CreatedFileSsT, 2);
+                            FileInstaller.FillFileWithLines(StringTable.GetText138(), filePath, 2);
                         }
                     }
                     catch
@@ -326,26 +326,26 @@ namespace LauncherGamesGalralio
             {
                 if (AppState.StorageMode == StringTable.GetText15())
                 {
-                    RegistryKey regestry_key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
-                    regestry_key.SetValue(StringTable.GetText136(), 0, RegistryValueKind.DWord);
-                    regestry_key.Dispose();
-                    regestry_key.Close();
+                    RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+                    registryKey.SetValue(StringTable.GetText136(), 0, RegistryValueKind.DWord);
+                    registryKey.Dispose();
+                    registryKey.Close();
                     Application.Current.Dispatcher.Invoke(() => {
                         AppState.Main.AutoStartCheckBox.IsChecked = false;
                     });
                 }
                 else
                 {
-                    string CreatedFileSsT = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
+                    string filePath = AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText137();
                     try
                     {
-                        if (File.ReadAllLines(CreatedFileSsT)[1] == string.Empty)
+                        if (File.ReadAllLines(filePath)[1] == string.Empty)
                         {
-                            FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 3);
+                            FileInstaller.FillFileWithLines(StringTable.GetText139(), filePath, 3);
                         }
                         else
                         {
-                            FileInstaller.FillFileWithLines(StringTable.GetText139(), CreatedFileSsT, 2);
+                            FileInstaller.FillFileWithLines(StringTable.GetText139(), filePath, 2);
                         }
                     }
                     catch
@@ -357,21 +357,17 @@ namespace LauncherGamesGalralio
                 }
             }
         }
-        private void FullScreen(bool full_screen)
+        private void SetFullScreen(bool enabled)
         {
-            int fullScreen = full_screen == true ? 1 : 0;
-
-            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
-            key.SetValue(StringTable.GetText152(), fullScreen, Microsoft.Win32.RegistryValueKind.DWord);
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+            key.SetValue(StringTable.GetText152(), enabled ? 1 : 0, RegistryValueKind.DWord);
             key.Close();
         }
 
-        private void SetTakeStarGame(bool start_game)
+        private void SetAutoStartGame(bool enabled)
         {
-            int autoStartGame = start_game == true ? 1 : 0;
-
-            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
-            key.SetValue(StringTable.GetText151(), autoStartGame, Microsoft.Win32.RegistryValueKind.DWord);
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(StringTable.GetText135());
+            key.SetValue(StringTable.GetText151(), enabled ? 1 : 0, RegistryValueKind.DWord);
             key.Close();
         }
 
@@ -385,11 +381,11 @@ namespace LauncherGamesGalralio
 
         private void Grid_Loaded(object sender, RoutedEventArgs e)
         {
-            MessageBoxCenter();
+            CenterOnMainWindow();
             // Translation runs after centring; it also refreshes the main window's texts.
-            ColorSchemeLoad();
+            ApplyTranslation();
         }
-        private void MessageBoxCenter()
+        private void CenterOnMainWindow()
         {
             var window = Application.Current.MainWindow;
             // Centres over the main window using ActualWidth and ActualHeight, which are only
@@ -400,19 +396,19 @@ namespace LauncherGamesGalralio
         }
         private void cbRgFullScreen_Click(object sender, RoutedEventArgs e)
         {
-            rgFullScreen = MatrixCheckBox.IsChecked.GetValueOrDefault();
+            fullScreen = MatrixCheckBox.IsChecked.GetValueOrDefault();
         }
         
         private void SelectedAutoLog(object sender, RoutedEventArgs e)
         {
-            autolog = StartupCheckBox.IsChecked.GetValueOrDefault();
+            autoLog = StartupCheckBox.IsChecked.GetValueOrDefault();
         }
-        private void TakeLanguages()
+        private void SaveLanguageIndex()
         {
-            IniFile configSChang = new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
+            IniFile launcherIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + StringTable.GetText158());
             // The stored value is GetText93 followed by the index, e.g. "…" + "2" for the third
             // entry.
-            configSChang.Write(StringTable.GetText159(), StringTable.GetText160(), StringTable.GetText93() + LanguageComboBox.SelectedIndex.ToString());
+            launcherIni.Write(StringTable.GetText159(), StringTable.GetText160(), StringTable.GetText93() + LanguageComboBox.SelectedIndex.ToString());
             // Updated in memory too, so GetListLanguages and later reads see the new index without
             // reloading the file.
             AppSettings.LanguageIndex = LanguageComboBox.SelectedIndex.ToString();
@@ -435,11 +431,11 @@ namespace LauncherGamesGalralio
         /// </summary>
         private void CloseOptionSettings()
         {
-            SetAutoLogOption(autolog);
-            SetAutoReboot(autoreboot);
+            SetAutoLogOption(autoLog);
+            SetAutoReboot(autoReboot);
             // Writes 1 or 0 as a DWord, the same encoding GetOptionsSettings compares against 1.
-            SetTakeStarGame(takestargame);
-            FullScreen(rgFullScreen);
+            SetAutoStartGame(autoStartGame);
+            SetFullScreen(fullScreen);
             LauncherConfig.SetAWTMode(selectedStyle);
             LauncherConfig.SetLanguage(selectedLanguage);
             LauncherConfig.SetProfile(PathTextBox.Text);
@@ -483,35 +479,35 @@ namespace LauncherGamesGalralio
         {
             this.Close();
         }
-        private void ColorSchemeLoad()
+        private void ApplyTranslation()
         {
             ControlTranslator.TranslateControls(this, StringTables.QuaternaryTable);
             AppState.Main.Translations();
         }
         private void SelectedAutoReboot(object sender, RoutedEventArgs e)
         {
-            autoreboot = AutostartCheckBox.IsChecked.GetValueOrDefault();
+            autoReboot = AutostartCheckBox.IsChecked.GetValueOrDefault();
         }
         private void StartAutoGame(object sender, RoutedEventArgs e)
         {
-            takestargame = LouisCheckBox.IsChecked.GetValueOrDefault();
+            autoStartGame = LouisCheckBox.IsChecked.GetValueOrDefault();
         }
         private void txbGotFocus(object sender, RoutedEventArgs e)
         {
-            var text_box = (sender as System.Windows.Controls.TextBox);
+            var textBox = (sender as System.Windows.Controls.TextBox);
 
-            text_box.SelectAll();
+            textBox.SelectAll();
         }
         private void txbPreviewMouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            System.Windows.Controls.TextBox tb = sender as System.Windows.Controls.TextBox;
+            System.Windows.Controls.TextBox textBox = sender as System.Windows.Controls.TextBox;
 
             // The first click only focuses the box, so GotFocus selects all text and the click
             // does not move the caret and undo that selection.
-            if (!tb.IsKeyboardFocusWithin)
+            if (!textBox.IsKeyboardFocusWithin)
             {
                 e.Handled = true;
-                tb.Focus();
+                textBox.Focus();
             }
         }
         private void CBDrpEnabled_Click(object sender, RoutedEventArgs e)
@@ -530,14 +526,14 @@ namespace LauncherGamesGalralio
         {
             AppState.LanguageCode = AppState.GetLanguage(LanguageComboBox.SelectedIndex);
             LoadFlag(LanguageComboBox.SelectedIndex);
-            TakeLanguages();
-            ColorSchemeLoad();
+            SaveLanguageIndex();
+            ApplyTranslation();
         }
         private void OpenForm_Avatar(object sender, RoutedEventArgs e)
         {
             new xAccountForm { Owner = this }.ShowDialog();
         }
-        private void LoadStyleOption()
+        private void LoadLinkOption()
         {
             if (AppSettings.LinkMode == StringTable.GetText15())
             {
