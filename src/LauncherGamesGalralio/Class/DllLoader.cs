@@ -1,4 +1,3 @@
-using LauncherGamesGalralio.Class;
 using System;
 using App.Text;
 

@@ -138,7 +138,7 @@ namespace LauncherGamesGalralio.Form
             valueStyle = open.ReadString(StringTable.GetText19(), StringTable.GetText24());
             if (IsFilled(valueStyle))
             {
-                ToggleOneCheck.IsChecked = (valueStyle == StringTable.GetText26()) ? true : false;
+                ToggleOneCheck.IsChecked = valueStyle == StringTable.GetText26();
             }
             else
             {
@@ -156,7 +156,7 @@ namespace LauncherGamesGalralio.Form
 
             if (IsFilled(valueView))
             {
-                ComboGateCheck.IsChecked = (valueView == StringTable.GetText26()) ? true : false;
+                ComboGateCheck.IsChecked = valueView == StringTable.GetText26();
 
                 // The model box is only usable while its gate value matches the "on" text; any
                 // other non-blank value greys it out but still selects a model.
@@ -183,7 +183,7 @@ namespace LauncherGamesGalralio.Form
 
             if (IsFilled(valueSelect))
             {
-                ToggleTwoCheck.IsChecked = (valueSelect == StringTable.GetText26()) ? true : false;
+                ToggleTwoCheck.IsChecked = valueSelect == StringTable.GetText26();
             }
             else
             {
@@ -192,7 +192,7 @@ namespace LauncherGamesGalralio.Form
 
             if (IsFilled(valueGoTo))
             {
-                ToggleThreeCheck.IsChecked = (valueGoTo == StringTable.GetText26()) ? true : false;
+                ToggleThreeCheck.IsChecked = valueGoTo == StringTable.GetText26();
             }
             else
             {
@@ -204,7 +204,7 @@ namespace LauncherGamesGalralio.Form
 
             if (IsFilled(valueScore))
             {
-                ToggleFourCheck.IsChecked = (valueScore == StringTable.GetText26()) ? true : false;
+                ToggleFourCheck.IsChecked = valueScore == StringTable.GetText26();
             }
             else
             {
@@ -213,7 +213,7 @@ namespace LauncherGamesGalralio.Form
 
             if (IsFilled(valueError))
             {
-                ToggleFiveCheck.IsChecked = (valueError == StringTable.GetText26()) ? true : false;
+                ToggleFiveCheck.IsChecked = valueError == StringTable.GetText26();
             }
             else
             {
@@ -241,7 +241,7 @@ namespace LauncherGamesGalralio.Form
             // editable only when the start-screen value is neither blank nor the "off" text.
             if (IsFilled(valueStartScreen))
             {
-                ToggleSixCheck.IsChecked = (valueStartScreen == StringTable.GetText26()) ? true : false;
+                ToggleSixCheck.IsChecked = valueStartScreen == StringTable.GetText26();
                 SetComboBoxFontsValues();
 
                 // A value that is neither "on" nor "off" leaves the checkbox unticked while the
@@ -259,7 +259,7 @@ namespace LauncherGamesGalralio.Form
 
             if (IsFilled(valueNewRank))
             {
-                ToggleSevenCheck.IsChecked = (valueNewRank == StringTable.GetText26()) ? true : false;
+                ToggleSevenCheck.IsChecked = valueNewRank == StringTable.GetText26();
             }
             else
             {
@@ -269,7 +269,7 @@ namespace LauncherGamesGalralio.Form
             valueSoundNewRank = open.ReadString(StringTable.GetText164(), StringTable.GetText165());
             if (IsFilled(valueSoundNewRank))
             {
-                ToggleEightCheck.IsChecked = (valueSoundNewRank == StringTable.GetText26()) ? true : false;
+                ToggleEightCheck.IsChecked = valueSoundNewRank == StringTable.GetText26();
             }
             else
             {
@@ -282,7 +282,7 @@ namespace LauncherGamesGalralio.Form
         /// </summary>
         private bool IsFilled(string value)
         {
-            return string.IsNullOrWhiteSpace(value) == false;
+            return !string.IsNullOrWhiteSpace(value);
         }
 
         /// <summary>
