@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using System.Windows.Media.Imaging;
 using App.Text;
 using Launcher;
-using Window = System.Windows.Window;
 
 namespace LauncherGamesGalralio
 {
